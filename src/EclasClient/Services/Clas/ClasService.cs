@@ -14,4 +14,11 @@ namespace EclasClient.Services.Clas
 		Task<ClasResponseType> SendAsync(IClasRequest<T> body);
 		Task<ClasResponseType> SendAsync(IClasRequest<T> body, CancellationToken cancellationToken);
 	}
+
+	public class ClasService<T> : ClasServiceBase<T>
+	{
+		public ClasService(HttpClient httpClient) : base(httpClient)
+		{
+		}
+	}
 }
