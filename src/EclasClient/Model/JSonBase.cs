@@ -5,7 +5,7 @@ using Newtonsoft.Json.Serialization;
 namespace EclasClient.Model
 {
     [JsonObject(NamingStrategyType = typeof(CamelCaseNamingStrategy))]
-    public abstract class JSonBase
+    public class JSonBase
     {
         [JsonExtensionData]
         public IDictionary<string, object> AdditionalProperties { get; set; } = new Dictionary<string, object>();
